@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// General sharing iOS bridge.
+/// </summary>
+public class GeneralSharingiOSBridge
+{
+}
