@@ -67,7 +67,7 @@ public static class Player
             string line = Path(o.transform) + " " + o.transform.position;
             if (o.transform.eulerAngles.ToString() != "(0, 0, 0)") line += " rotation " + o.transform.eulerAngles;
             Renderer renderer = o.GetComponent<Renderer>();
-            if (renderer != null && !renderer.enabled) line += " hidden";
+            if ((renderer != null && !renderer.enabled) || o.GetComponent<GUITexture>()?.enabled == false) line += " hidden";
             if (renderer != null && renderer.material != null) line += " material " + renderer.material.name;
             Collider other = o.GetComponent<DetectRay>()?.other ?? o.GetComponent<DetectRayBase>()?.other;
             if (!(o.GetComponent<DetectRay>()?.CanAccess ?? o.GetComponent<DetectRayBase>()?.CanAccess ?? true)) line += " CanAccess false, other " + other.gameObject.name;
