@@ -20,7 +20,7 @@ public static class Player
         {
             switch (words[0])
             {
-                case "click": Click(target, words[^1]); break;
+                case "click": string method = words[^1]; Engine.Frame(() => Click(target, method)); return;
                 case "slider": Engine.Objects.First(o => o.name == target).GetComponent<Slider>().value = Number(words[^1]); break;
                 case "mouse": Engine.Mouse(Number(words[1]), Number(words[2])); break;
                 case "touch": Engine.Touch(words[1] == "began" ? TouchPhase.Began : TouchPhase.Ended, Number(words[2]), Number(words[3])); break;

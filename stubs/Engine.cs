@@ -57,8 +57,11 @@ namespace UnityEngine
             touches = new[] { new Touch { phase = phase, position = new Vector2(x, y) } };
         }
 
-        /// <summary>One frame of 1/60 s: Start, trigger contacts, Update, coroutines, end of frame.</summary>
-        public static void Frame()
+        /// <summary>
+        /// One frame of 1/60 s: Start, the player's button press (as Unity's event system, after
+        /// Start), trigger contacts, Update, coroutines, end of frame.
+        /// </summary>
+        public static void Frame(Action press = null)
         {
             frameCount++;
             Time.time = frameCount / 60f;
@@ -67,6 +70,7 @@ namespace UnityEngine
                 behaviour.started = true;
                 Send(behaviour, "Start");
             }
+            press?.Invoke();
             Contacts();
             foreach (MonoBehaviour behaviour in Behaviours())
             {

@@ -66,13 +66,10 @@ public class OptionsTests
     {
         // Aimed at the sky, nothing takes the requests up.
         Game.Start(() => GameObject.Find("Main Camera").transform.eulerAngles = new Vector3(-90, 0, 0));
-        Game.Do("click Canvas AddButton");
-        Assert.True(Globals.Add);
+        Game.Do("click Canvas AddButton", "click Canvas DeleteButton");
+        Assert.True(Globals.Add && Globals.Delete);
+        // Two frames (0.033 s) after the Add press, its coroutine clears both flags.
         Game.Do("frames 1");
-        Assert.False(Globals.Add);
-        Game.Do("click Canvas DeleteButton");
-        Assert.True(Globals.Delete);
-        Game.Do("frames 1");
-        Assert.False(Globals.Delete);
+        Assert.False(Globals.Add || Globals.Delete);
     }
 }
