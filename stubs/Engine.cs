@@ -89,7 +89,7 @@ namespace UnityEngine
             touches = new Touch[0];
         }
 
-        internal static IEnumerable<BoxCollider> Colliders() =>
+        internal static List<BoxCollider> Colliders() =>
             objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).ToList();
 
         static List<MonoBehaviour> Behaviours() =>
@@ -98,7 +98,7 @@ namespace UnityEngine
         /// <summary>A trigger box that newly overlaps a solid box tells the trigger's scripts.</summary>
         static void Contacts()
         {
-            List<BoxCollider> boxes = Colliders().ToList();
+            List<BoxCollider> boxes = Colliders();
             HashSet<(BoxCollider, BoxCollider)> now = new HashSet<(BoxCollider, BoxCollider)>();
             foreach (BoxCollider trigger in boxes.Where(b => b.isTrigger))
             {
