@@ -38,9 +38,6 @@ public static class Game
     /// <summary>An active object's component, by name or path.</summary>
     public static T Get<T>(string path) where T : Component => GameObject.Find(path).GetComponent<T>();
 
-    /// <summary>A scene object, shown or not, by name.</summary>
-    public static GameObject Any(string name) => Engine.Objects.First(o => o.name == name);
-
     /// <summary>The panels shown, in UIManager's order.</summary>
     public static string Panels() => string.Join(" ", new[] { "ControlsPanel", "ChoosePanel", "OptionsPanel", "PhotoPanel", "LoadingPanel" }.Where(p => Shown("Canvas/" + p)));
 }
