@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -49,14 +48,7 @@ public static class Player
             Console.WriteLine("no active " + name + " with " + method);
             return;
         }
-        try
-        {
-            script.GetType().GetMethod(method).Invoke(script, null);
-        }
-        catch (TargetInvocationException e)
-        {
-            Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message + " (in " + script.GetType().Name + "." + method + ")");
-        }
+        Engine.Send(script, method);
     }
 
     static void Show()

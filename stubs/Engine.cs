@@ -120,7 +120,7 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a message by name, private ones too; an exception is printed and the frame goes on.</summary>
-        static void Send(MonoBehaviour behaviour, string message, params object[] arguments)
+        public static void Send(MonoBehaviour behaviour, string message, params object[] arguments)
         {
             MethodInfo method = behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             try
