@@ -199,14 +199,17 @@ public class UIManager : MonoBehaviour
         PhotoPanel.SetActive(false);
     }
     /// <summary>
-    /// Unlike the other exit buttons, this one also turns the main camera Cam back on, since the
-    /// photo view may have left another camera in use.
+    /// Unlike the other exit buttons, this one also turns every photo camera off, with the buttons
+    /// set back to the current view's, and the main camera Cam back on, since the photo view leaves
+    /// another camera in use.
     /// </summary>
     public void ExitPhotoButton() {
         ControlsPanel.SetActive(true);
         ChoosePanel.SetActive(false);
         OptionsPanel.SetActive(false);
         PhotoPanel.SetActive(false);
+        CamButtonCurrent();
+        CamCurrent.SetActive(false);
         Cam.SetActive(true);
     }
     /// <summary>

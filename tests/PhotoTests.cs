@@ -21,9 +21,11 @@ public class PhotoTests
         Game.Do("click Canvas OpenPhotoButton");
         Assert.Equal("PhotoPanel", Game.Panels());
         Assert.Equal(("CamCurrent", "CamCurrent"), (CamerasOn(), GreenButtons()));
-        Game.Do("click Canvas ExitPhotoButton");
-        Assert.Equal("ControlsPanel", Game.Panels());
+        Game.Do("click Canvas CamButton5", "click Canvas ExitPhotoButton");
+        Assert.Equal(("ControlsPanel", ""), (Game.Panels(), CamerasOn()));
         Assert.True(Game.Shown("Main Camera"));
+        Game.Do("click Canvas OpenPhotoButton");
+        Assert.Equal(("CamCurrent", "CamCurrent"), (CamerasOn(), GreenButtons()));
     }
 
     [Fact]
