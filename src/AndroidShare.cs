@@ -57,6 +57,7 @@ public class AndroidShare : MonoBehaviour
         screenTexture.Apply();
 
         byte[] dataToSave = screenTexture.EncodeToPNG();
+        Destroy(screenTexture);
         // The name is timestamped to the second, so two shares in the same second overwrite each
         // other.
         string destination = Path.Combine(Application.persistentDataPath, System.DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".png");
@@ -69,15 +70,18 @@ public class AndroidShare : MonoBehaviour
             AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
             AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
             intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
-
-            AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
-            AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + destination);
-            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
-            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "I created this with 'Build Craft Exploration' on Android https://play.google.com/store/apps/details?id=com.example.buildcraftexploration");
-            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "SUBJECT");
-            intentObject.Call<AndroidJavaObject>("setType", "image/jpeg");
             AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             AndroidJavaObject curActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
+
+            // Android 7 and later refuse a file:// URI handed to another app, so the file goes out
+            // through the FileProvider that Plugins/Android declares, readable by the receiver.
+            AndroidJavaClass fileProvider = new AndroidJavaClass("androidx.core.content.FileProvider");
+            AndroidJavaObject uriObject = fileProvider.CallStatic<AndroidJavaObject>("getUriForFile", curActivity, Application.identifier + ".fileprovider", new AndroidJavaObject("java.io.File", destination));
+            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
+            intentObject.Call<AndroidJavaObject>("addFlags", 1); // Intent.FLAG_GRANT_READ_URI_PERMISSION
+            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "I created this with 'Build Craft Exploration' on Android https://play.google.com/store/apps/details?id=com.example.buildcraftexploration");
+            intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "SUBJECT");
+            intentObject.Call<AndroidJavaObject>("setType", "image/png");
             curActivity.Call("startActivity", intentObject);
         }
         // If a Java call throws, these lines never run: isProcessing stays true and the panels are

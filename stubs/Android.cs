@@ -1,6 +1,6 @@
 // Stand-in for the phone: Unity's bridge to Android's Java classes. No Java runs; each call is
-// printed with its arguments, and an object handed to a call (the intent to startActivity) is
-// printed with every call made on it.
+// printed with its arguments, an object made with arguments is described with them, and an object
+// handed to a call (the intent to startActivity) is printed with every call made on it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +14,7 @@ namespace UnityEngine
 
         public AndroidJavaObject(string className, params object[] args)
         {
-            description = className;
+            description = args.Length == 0 ? className : className + Text(args);
         }
 
         public void Call(string methodName, params object[] args) => Record(methodName, args);
@@ -36,7 +36,7 @@ namespace UnityEngine
 
         string Record(string methodName, object[] args)
         {
-            string call = methodName + "(" + string.Join(", ", args.Select(a => a is string ? "\"" + a + "\"" : a)) + ")";
+            string call = methodName + Text(args);
             calls.Add(call);
             Console.WriteLine("[phone] " + description + "." + call);
             foreach (AndroidJavaObject sent in args.OfType<AndroidJavaObject>().Where(o => o.calls.Count > 0))
@@ -45,6 +45,8 @@ namespace UnityEngine
             }
             return description + "." + call;
         }
+
+        static string Text(object[] args) => "(" + string.Join(", ", args.Select(a => a is string ? "\"" + a + "\"" : a)) + ")";
 
         public override string ToString() => description;
     }

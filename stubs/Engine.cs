@@ -225,6 +225,9 @@ namespace UnityEngine
         /// <summary>The stand-in plays the phone, not the editor.</summary>
         public static bool isEditor => false;
 
+        /// <summary>The app's package name, as the game's store link gives it.</summary>
+        public static string identifier => "com.example.buildcraftexploration";
+
         public static string persistentDataPath => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "persistentDataPath")).FullName;
     }
 }

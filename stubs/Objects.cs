@@ -38,7 +38,12 @@ namespace UnityEngine
             return copy;
         }
 
-        public static void Destroy(Object obj) => Engine.destroyed.Add((GameObject)obj);
+        /// <summary>A GameObject goes at the end of the frame; any other object (a texture) at once.</summary>
+        public static void Destroy(Object obj)
+        {
+            if (obj is GameObject gameObject) Engine.destroyed.Add(gameObject);
+            else obj.gone = true;
+        }
     }
 
     public sealed class GameObject : Object

@@ -45,7 +45,7 @@ public class PhotoTests
     /// <summary>The PNG that the phone was asked to share, as width and height.</summary>
     static (int, int) SharedPicture()
     {
-        string path = Regex.Match(Game.Output, @"EXTRA_STREAM"", android.net.Uri.parse\(""file://([^""]+)""\)").Groups[1].Value;
+        string path = Regex.Match(Game.Output, @"EXTRA_STREAM"", androidx\.core\.content\.FileProvider\.getUriForFile\(com\.unity3d\.player\.UnityPlayer\.currentActivity, ""com\.example\.buildcraftexploration\.fileprovider"", java\.io\.File\(""([^""]+)""\)\)\)").Groups[1].Value;
         byte[] png = File.ReadAllBytes(path);
         Assert.Equal(new byte[] { 137, 80, 78, 71 }, png.Take(4));
         return ((png[16] << 24) | (png[17] << 16) | (png[18] << 8) | png[19], (png[20] << 24) | (png[21] << 16) | (png[22] << 8) | png[23]);
@@ -59,7 +59,7 @@ public class PhotoTests
         Assert.Equal(("", true), (Game.Panels(), Game.Shown("WaterMark")));
         Game.Do("click Share ShareButton", "frames 40");
         Assert.Equal((1280, 720), SharedPicture());
-        foreach (string sent in new[] { "ACTION_SEND", "EXTRA_TEXT", "EXTRA_SUBJECT", "setType(\"image/jpeg\")" }) Assert.Contains(sent, Game.Output);
+        foreach (string sent in new[] { "ACTION_SEND", "EXTRA_TEXT", "EXTRA_SUBJECT", "addFlags(1)", "setType(\"image/png\")" }) Assert.Contains(sent, Game.Output);
         Assert.Single(Regex.Matches(Game.Output, @"currentActivity\.startActivity\(android\.content\.Intent\)"));
         Assert.Equal(("PhotoPanel", false), (Game.Panels(), Game.Shown("WaterMark")));
     }
