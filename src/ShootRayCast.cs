@@ -34,7 +34,7 @@ public class ShootRayCast : MonoBehaviour
         // Integer halves, so a 1081-pixel width gives 540.
         int Ymiddle = Screen.height / 2;
         Ray ray = GetComponent<Camera>().ScreenPointToRay(new Vector3(Xmiddle, Ymiddle));
-        Debug.DrawRay(ray.origin, ray.direction * 1000, new Color(1f, 0.922f, 0.016f, 1f));    //yellow - center of screen
+        Debug.DrawRay(ray.origin, ray.direction * 1000, Color.yellow);    //center of screen
 
         RaycastHit hit;
         
