@@ -81,7 +81,7 @@ public class UIManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Globals.ChosenBlock holds an index, presumably into Blocks, so CurrentBlock should stay
+    /// Globals.ChosenBlock holds an index into Blocks, so CurrentBlock should stay
     /// inside that array's range.
     /// </summary>
     private void AssignBlock() => Globals.ChosenBlock = CurrentBlock;
@@ -98,8 +98,8 @@ public class UIManager : MonoBehaviour
         OptionsPanel.SetActive(false);
         PhotoPanel.SetActive(false);
         LoadingPanel.SetActive(true);
-        // LoadScene replaces the current scene. Any state here that is not static, such as the
-        // Globals flags, is lost.
+        // LoadScene replaces the current scene. Any state here that is not static is lost; the
+        // Globals flags are static and survive.
         SceneManager.LoadScene("Flat");
     }
     /// <summary>
